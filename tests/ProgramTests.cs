@@ -7,7 +7,7 @@ using Xunit;
 namespace TwoGridsDemo.Tests
 {
     // Talks to the program that ./test starts.
-    public class GridActionsTests
+    public class ProgramTests
     {
         static readonly HttpClient Client = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:8080/Home/") };
 
@@ -43,6 +43,22 @@ namespace TwoGridsDemo.Tests
             Post("_UpdateCustomer", "CustomerID=ANATR&CompanyName=&City=Paris");
             var stored = Post("_UpdateCustomer", "CustomerID=ANATR").GetProperty("Data")[1];
             Assert.Equal("Ana Trujillo Emparedados y helados Paris", stored.GetProperty("CompanyName") + " " + stored.GetProperty("City"));
+        }
+
+        [Fact]
+        public void IndexShowsBothGridsAndWiresUpdateToTheGridActions()
+        {
+            string page = Client.GetStringAsync("Index").Result;
+            Assert.Contains("value=\"Alfreds", page);
+            Assert.Contains("<td>10249</td>", page);
+            Assert.Contains("post(\"/Home/_UpdateCustomer\"", page);
+            Assert.Contains("post(\"/Home/_SelectOrders\"", page);
+        }
+
+        [Fact]
+        public void AboutTellsWhatTheProgramIs()
+        {
+            Assert.Contains("Two grids over the Northwind database", Client.GetStringAsync("About").Result);
         }
     }
 }
