@@ -46,6 +46,19 @@ namespace TwoGridsDemo.Tests
         }
 
         [Fact]
+        public void UpdateCustomerSavesWhenThereAreNoOrders()
+        {
+            Sql("CREATE TABLE Kept AS SELECT * FROM Orders; DELETE FROM Orders");
+            try { Assert.Equal("Lima", Post("_UpdateCustomer", "CustomerID=ANTON&City=Lima").GetProperty("Data")[2].GetProperty("City").GetString()); }
+            finally { Sql("INSERT INTO Orders SELECT * FROM Kept; DROP TABLE Kept"); }
+        }
+
+        static void Sql(string sql)
+        {
+            System.Diagnostics.Process.Start("sqlite3", new[] { "../../../../src/App_Data/NORTHWND.db", sql }).WaitForExit();
+        }
+
+        [Fact]
         public void IndexShowsBothGridsAndWiresUpdateToTheGridActions()
         {
             string page = Client.GetStringAsync("Index").Result;

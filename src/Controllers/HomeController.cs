@@ -33,7 +33,8 @@ namespace TwoGridsDemo.Controllers
             TryUpdateModel(toUpdate);
 
             Order order = dbContext.Orders.FirstOrDefault();
-            order.OrderDate = DateTime.Now;
+            if (order != null)
+                order.OrderDate = DateTime.Now;
 
 
             dbContext.SaveChanges();
