@@ -49,5 +49,11 @@ namespace TwoGridsDemo.Controllers
             return View(new GridModel(dbContext.Orders));
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            dbContext.Dispose();
+            base.Dispose(disposing);
+        }
+
     }
 }
